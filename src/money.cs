@@ -6,8 +6,8 @@ public class Money : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// This reads the int "kasa" total that Score.Coiny adds to, not the shop's float "Money".
-		money.text = ("  Money: " + PlayerPrefs.GetInt("kasa"));
+		// This reads the float "Money" that Score.Coiny adds to and the shop charges, cut to a whole number.
+		money.text = ("  Money: " + (int)PlayerPrefs.GetFloat("Money"));
 
 	}
 	

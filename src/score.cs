@@ -40,7 +40,7 @@ public class Score : MonoBehaviour
         coin = pkt; //aktualny wynik zebrany podczas jednej rozgrywki
         // The run's coins are added to the saved total. For example, 120 saved plus 7 collected
         // gives 127.
-        PlayerPrefs.SetInt("kasa", PlayerPrefs.GetInt("kasa") + coin);
+        PlayerPrefs.SetFloat("Money", PlayerPrefs.GetFloat("Money") + coin);
 
     }
     
