@@ -108,7 +108,7 @@ public static class Program
     /// <summary>
     /// One frame: while the game runs, FixedUpdate, a physics step and the track; then Update.
     /// </summary>
-    public static void Frame()
+    static void Frame()
     {
         if (Time.timeScale > 0)
         {
