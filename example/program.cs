@@ -15,13 +15,21 @@ public static class Program
 
     static void Main()
     {
-        SceneManager.build = Build;
-        SceneManager.LoadScene("Menuu");
+        Begin();
         for (string line; (line = Console.ReadLine()) != null;)
             Command(line);
     }
 
-    public static void Build(string name)
+    /// <summary>
+    /// Hands the scene builder to the engine and loads the main menu.
+    /// </summary>
+    public static void Begin()
+    {
+        SceneManager.build = Build;
+        SceneManager.LoadScene("Menuu");
+    }
+
+    static void Build(string name)
     {
         ball = null;
         if (name == "Gra")

@@ -16,8 +16,7 @@ public abstract class FromTheStart
     {
         PlayerPrefs.DeleteAll();
         Input.axes.Clear();
-        SceneManager.build = Program.Build;
-        SceneManager.LoadScene("Menuu");
+        Program.Begin();
     }
 
     protected static void Play(params string[] commands)
