@@ -61,8 +61,8 @@ public class BuySkins : MonoBehaviour
 		kolorPrzycisku.color = Color.blue;
 	}
 	public void KupSkina2(){
-		// The tooPoor panel is shown only when the balance is zero or below.
-		if(kasa <= 0){
+		// The tooPoor panel is shown when the skin is not owned yet and costs more than the balance.
+		if(PlayerPrefs.GetInt("czyKupione2") != 1 && kasa < cena_skina[1]){
 			tooPoor.SetActive(true);
 		}
 		else{
@@ -90,7 +90,7 @@ public class BuySkins : MonoBehaviour
 		}
 	}
 		public void KupSkina3(){
-		if(kasa <= 0){
+		if(PlayerPrefs.GetInt("czyKupione3") != 1 && kasa < cena_skina[2]){
 			tooPoor.SetActive(true);
 		}
 		else{

@@ -46,6 +46,13 @@ public class MenuAndShopTests : FromTheStart
         Assert.Equal(1, PlayerPrefs.GetFloat("Money"));
         Assert.Equal(3, PlayerPrefs.GetInt("Skin"));
         Assert.Equal(Color.blue, Obj("Skin2").GetComponent<Image>().color);
+
+        Play("BuySkins KupSkina3");
+        Assert.True(Obj("TooPoor").activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetFloat("Money"));
+        Play("BuySkins KupSkina", "BuySkins KupSkina2");
+        Assert.Equal(0, PlayerPrefs.GetFloat("Money"));
+        Assert.Equal(3, PlayerPrefs.GetInt("Skin"));
     }
 
     [Fact]
@@ -56,6 +63,11 @@ public class MenuAndShopTests : FromTheStart
         Assert.Equal(0, PlayerPrefs.GetInt("Skin"));
         Assert.True(Obj("TooPoor").activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("czyKupione2") + PlayerPrefs.GetInt("czyKupione3"));
+
+        PlayerPrefs.SetFloat("Money", 4);
+        Play("Buttons MenuShop", "BuySkins KupSkina2");
+        Assert.True(Obj("TooPoor").activeSelf);
+        Assert.Equal(4, PlayerPrefs.GetFloat("Money"));
     }
 
     [Fact]
