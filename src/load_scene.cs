@@ -30,8 +30,8 @@ public class Load_Scene : MonoBehaviour {
 
 
     public void Update(){
-        // ded must have a Ruch component, or this throws every frame.
-        dedd = ded.GetComponent<Ruch>().isDead;
+        // ded must be set, or this throws every frame.
+        dedd = ded.isDead;
         if(dedd){
         // The pause button is hidden once the player is dead.
         Pause.SetActive(false);
