@@ -56,7 +56,7 @@ public class MenuAndShopTests : FromTheStart
     }
 
     [Fact]
-    public void ShopChargesTheFirstSkinEveryTimeAndShowsTooPoorAtNoBalance()
+    public void ShopChargesTheFirstSkinEveryTimeAndShowsTooPoorBelowThePrice()
     {
         Play("Buttons MenuShop", "BuySkins KupSkina", "BuySkins KupSkina", "BuySkins KupSkina2", "BuySkins KupSkina3");
         Assert.Equal(-2, PlayerPrefs.GetFloat("Money"));
